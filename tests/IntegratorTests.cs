@@ -7,12 +7,9 @@ namespace ClassLibrary1.Tests
         [Fact]
         public void SpringForceStepsTimeAndMovesParticles()
         {
-            var model = new WorkingModel();
             var p1 = new Particle(0, 0, 0);
-            var p2 = new Particle(0, 4, 0);
-            p2.M = 2;
-            model.Add(p1);
-            model.Add(p2);
+            var p2 = new Particle(0, 4, 0) { M = 2 };
+            var model = Check.Model(p1, p2);
             var integrator = new Integrator(model);
 
             integrator.Step();

@@ -6,20 +6,12 @@ namespace ClassLibrary1.Tests
 {
     public class WorkingModelTests
     {
-        static WorkingModel Model(params Particle[] particles)
-        {
-            var model = new WorkingModel();
-            foreach (var p in particles)
-                model.Add(p);
-            return model;
-        }
-
         [Fact]
         public void AddNumbersParticlesInOrderAndTakesTheLimits()
         {
             var atLimits = new Particle(0, 0, 2) { M = Const.MinMass, D = Const.MinDist };
 
-            var model = Model(new Particle(0, 0, 0), new Particle(0, 0, 1), atLimits);
+            var model = Check.Model(new Particle(0, 0, 0), new Particle(0, 0, 1), atLimits);
 
             Assert.Equal(new double[] { 1, 2, 3 }, model.Particles.Select(p => p.id));
         }
@@ -27,7 +19,7 @@ namespace ClassLibrary1.Tests
         [Fact]
         public void AddRejectsLightCloseOrSmallParticles()
         {
-            var model = Model(new Particle(0, 0, 0));
+            var model = Check.Model(new Particle(0, 0, 0));
             var light = new Particle(1, 0, 0) { M = Const.MinMass / 2 };
             var close = new Particle(Const.MinDist / 2, 0, 0);
             var small = new Particle(1, 0, 0) { D = Const.MinDist / 2 };
@@ -43,7 +35,7 @@ namespace ClassLibrary1.Tests
         {
             var p1 = new Particle(0, 0, 0) { F = new Vector3D(7, 7, 7) };
             var p2 = new Particle(2, 0, 0) { F = new Vector3D(7, 7, 7) };
-            var model = Model(p1, p2);
+            var model = Check.Model(p1, p2);
 
             model.ResetForce();
             model.RecalculateForces();
@@ -58,7 +50,7 @@ namespace ClassLibrary1.Tests
         {
             var p = new Particle(0, 0, 0) { V = new Vector3D(1, 2, 3), F = new Vector3D(1, 1, 1) };
 
-            Model(p).Viscousity(0.5);
+            Check.Model(p).Viscousity(0.5);
 
             Check.Vector(0.5, 0, -0.5, p.F);
         }
@@ -68,7 +60,7 @@ namespace ClassLibrary1.Tests
         {
             var moving = new Particle(0, 0, 0) { M = 2, V = new Vector3D(1, 0, 0), F = new Vector3D(2, 0, 4) };
             var fixedOne = new Particle(1, 1, 1) { V = new Vector3D(1, 0, 0), F = new Vector3D(2, 0, 4), boundary = true };
-            var model = Model(moving, fixedOne);
+            var model = Check.Model(moving, fixedOne);
 
             model.Integrate();
 
@@ -85,7 +77,7 @@ namespace ClassLibrary1.Tests
             var front = new Particle(1.2 * Const.a, 0, 0) { V = new Vector3D(1, 2, 3) };
             var edge = new Particle(1.3 * Const.a, 1, 0) { V = new Vector3D(1, 2, 3) };
 
-            Model(front, edge).InitialSpallation();
+            Check.Model(front, edge).InitialSpallation();
 
             Check.Vector(5, 2, 3, front.V);
             Check.Vector(1, 2, 3, edge.V);
@@ -103,7 +95,7 @@ namespace ClassLibrary1.Tests
             foreach (var p in all)
                 p.V = new Vector3D(1, 2, 3);
 
-            Model(all).boundaries();
+            Check.Model(all).boundaries();
 
             Check.Vector(1, 0, 0, inBoth.V);
             Check.Vector(1, 0, 3, inYOnEdgeZ.V);
