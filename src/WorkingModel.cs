@@ -53,7 +53,8 @@ namespace ClassLibrary1
             {
                 foreach (var p2 in Particles)
                 {
-                    if (p1 == p2)
+                    // Ids follow insertion order (see Add), so each unordered pair is visited once.
+                    if (p1.id >= p2.id)
                         continue;
 
                     double R12 = (p2.R - p1.R).norma();
@@ -62,8 +63,7 @@ namespace ClassLibrary1
 
                     Vector3D FV = F * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
 
-                    // Each ordered pair is visited twice, so each particle receives the pair term
-                    // from both visits.
+                    // Both particles of the pair receive the pair term, in opposite directions.
                     p1.F -= FV;
                     p2.F += FV;
                 }

@@ -31,7 +31,7 @@ namespace ClassLibrary1.Tests
         }
 
         [Fact]
-        public void ResetAndRecalculateGiveOppositePairForcesFromBothVisits()
+        public void ResetAndRecalculateGiveEachPairOppositeForcesOnce()
         {
             var p1 = new Particle(0, 0, 0) { F = new Vector3D(7, 7, 7) };
             var p2 = new Particle(2, 0, 0) { F = new Vector3D(7, 7, 7) };
@@ -41,8 +41,8 @@ namespace ClassLibrary1.Tests
             model.RecalculateForces();
 
             double term = Const.D * (Math.Pow(Const.a / 2, 12) - 2 * Math.Pow(Const.a / 2, 6));
-            Check.Vector(-2 * term, 0, 0, p1.F);
-            Check.Vector(2 * term, 0, 0, p2.F);
+            Check.Vector(-term, 0, 0, p1.F);
+            Check.Vector(term, 0, 0, p2.F);
         }
 
         [Fact]
