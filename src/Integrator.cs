@@ -24,18 +24,19 @@ namespace ClassLibrary1
         public void RecalculateForces()
         {       foreach (var p1 in _model.Particles)
             {
+                p1.F = new Vector3D();
                 foreach (var p2 in _model.Particles)
                 {
                    if (p1 == p2)
                         continue;
 
-                   // Gap between surfaces uses full diameters, so two unit particles at distance 2
+                   // Gap between surfaces uses the radii, so two unit particles at distance 1
                    // give dx 0.
-                   dx = (p2.R - p1.R).norma() - p2.D  - p1.D;
+                   dx = (p2.R - p1.R).norma() - p2.D / 2 - p1.D / 2;
                    F = Const.k * dx ;
 
-                   // Each pass overwrites p1.F, so only the last partner's spring force remains.
-                   p1.F = F * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
+                   // p1.F starts from zero above and sums the spring force of every partner.
+                   p1.F += F * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
                
                 }
             }
