@@ -98,9 +98,7 @@ namespace ClassLibrary1
               foreach (var p1 in Particles)  
               {
 
-                  Vector3D FV = new Vector3D(0, 0, 0);
-             
-                        p1.F = FV;  
+                  p1.F = new Vector3D();
               }
 
           }
@@ -112,8 +110,7 @@ namespace ClassLibrary1
           {
               foreach (var p1 in Particles)
               {
-                  Vector3D FV = -mu * p1.V;
-                  p1.F += FV;
+                  p1.F += -mu * p1.V;
               }
           }
 
