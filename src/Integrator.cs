@@ -4,9 +4,6 @@ namespace ClassLibrary1
     {
         private WorkingModel _model;
 
-        private double dx = 1;
-        private double F = 0;
- 
  
         public Integrator(WorkingModel model)
         {
@@ -32,11 +29,10 @@ namespace ClassLibrary1
 
                    // Gap between surfaces uses the radii, so two unit particles at distance 1
                    // give dx 0.
-                   dx = (p2.R - p1.R).norma() - p2.D / 2 - p1.D / 2;
-                   F = Const.k * dx ;
+                   double dx = (p2.R - p1.R).norma() - p2.D / 2 - p1.D / 2;
 
                    // p1.F starts from zero above and sums the spring force of every partner.
-                   p1.F += F * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
+                   p1.F += Const.k * dx * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
                
                 }
             }
