@@ -19,13 +19,13 @@ namespace ClassLibrary1
 
             file.WriteLine(model.Particles.Count().ToString());
             file.WriteLine("Comment");
-            foreach (var i in model.Particles)
+            foreach (var p in model.Particles)
             {
                 
                 // The en-US culture keeps a dot as decimal separator whatever the machine locale
                 // is.
-                file.WriteLine(i.id.ToString() + " " + i.R.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + i.R.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + i.R.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                    + " " + i.V.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + i.V.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + i.V.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")));
+                file.WriteLine(p.id.ToString() + " " + p.R.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + p.R.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + p.R.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                    + " " + p.V.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + p.V.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")) + " " + p.V.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")));
             }
         }
 
