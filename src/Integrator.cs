@@ -4,7 +4,6 @@ namespace ClassLibrary1
     {
         private WorkingModel _model;
 
- 
         public Integrator(WorkingModel model)
         {
             _model = model;
@@ -19,9 +18,10 @@ namespace ClassLibrary1
       
 
         public void RecalculateForces()
-        {       foreach (var p1 in _model.Particles)
+        {
+            _model.ResetForce();
+            foreach (var p1 in _model.Particles)
             {
-                p1.F = new Vector3D();
                 foreach (var p2 in _model.Particles)
                 {
                    if (p1 == p2)
@@ -31,7 +31,7 @@ namespace ClassLibrary1
                    // give dx 0.
                    double dx = (p2.R - p1.R).norma() - p2.D / 2 - p1.D / 2;
 
-                   // p1.F starts from zero above and sums the spring force of every partner.
+                   // ResetForce zeroes p1.F above, so it sums the spring force of every partner.
                    p1.F += Const.k * dx * (p2.R - p1.R)/(p2.R - p1.R).norma() ;
                
                 }
